@@ -22,7 +22,7 @@ public class CascoFlyUp : MonoBehaviour {
 			
 			if(PlayerPrefs.HasKey("SecondsPowerCascoFly")){
 				
-				gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("SecondsPowerIman").ToString();
+				gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("SecondsPowerCascoFly").ToString();
 				
 				if(gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text==Time1){
 				

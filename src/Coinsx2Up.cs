@@ -21,7 +21,7 @@ public class Coinsx2Up : MonoBehaviour {
 			
 			if(PlayerPrefs.HasKey("SecondsPowerCoinsx2")){
 				
-				gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("SecondsPowerIman").ToString();
+				gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("SecondsPowerCoinsx2").ToString();
 				
 				if(gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text==Time1){
 				

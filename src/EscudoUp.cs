@@ -22,7 +22,7 @@ public class EscudoUp : MonoBehaviour {
 			
 			if(PlayerPrefs.HasKey("SecondsPowerEscudo")){
 				
-				gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("SecondsPowerIman").ToString();
+				gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("SecondsPowerEscudo").ToString();
 				
 				if(gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text==Time1){
 				

@@ -21,7 +21,7 @@ public class GreatChangeUp : MonoBehaviour {
 			
 			if(PlayerPrefs.HasKey("SecondsPowerGreatChange")){
 				
-				gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("SecondsPowerIman").ToString();
+				gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text=PlayerPrefs.GetInt("SecondsPowerGreatChange").ToString();
 				
 				if(gameObject.transform.FindChild("Seconds").GetComponent<TextMesh>().text==Time1){
 				
