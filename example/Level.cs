@@ -142,9 +142,15 @@ public static class Level
 		foreach (string effect in new[] { "EffectStarsEscudo", "BallEffectEscudo", "EffectStarsIman", "BallEffectIman", "EffectStarsFly" }) Make(effect, personaje, false);
 
 		GameObject chest = Make("PadreActivadorCofre");
-		Make("Cofre", chest, false).AddComponent<CofreCoins>();
-		Coin(chest.transform.position.x).name = "ActivadorCofre";
-		Make("Bandera").AddComponent<HaGanado>();
+		GameObject cofre = Make("Cofre", chest, false);
+		cofre.AddComponent<CircleCollider2D>();
+		cofre.AddComponent<CofreCoins>();
+		GameObject activador = Coin(0);
+		activador.name = "ActivadorCofre";
+		activador.transform.parent = chest.transform;
+		GameObject bandera = Make("Bandera");
+		bandera.AddComponent<CircleCollider2D>();
+		bandera.AddComponent<HaGanado>();
 	}
 
 	/// <summary>A coin on the run, at that x.</summary>
@@ -162,6 +168,7 @@ public static class Level
 	public static GameObject Star(int n)
 	{
 		GameObject star = Make("StarInGame" + n);
+		star.AddComponent<CircleCollider2D>();
 		star.AddComponent<Star>();
 		return star;
 	}

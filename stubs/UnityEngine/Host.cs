@@ -69,12 +69,7 @@ namespace UnityEngine
 			Input.down = pressed;
 			try
 			{
-				List<MonoBehaviour> waking;
-				while ((waking = Scripts(s => !s.awoken)).Count > 0)
-					foreach (MonoBehaviour s in waking)
-						if (Live(s) && !s.awoken) { s.awoken = true; Call(s, "Awake", null); }
-				foreach (MonoBehaviour s in Scripts(s => !s.started && s.enabled))
-					if (Live(s) && !s.started) { s.started = true; Call(s, "Start", null); }
+				Wake();
 				if (pressed)
 				{
 					Collider2D hit = Physics2D.Raycast(Input.mousePosition, Vector2.zero).collider;
@@ -94,6 +89,17 @@ namespace UnityEngine
 				Input.down = false;
 				Flush();
 			}
+		}
+
+		// The pending Awakes, then the pending Starts.
+		static void Wake()
+		{
+			List<MonoBehaviour> waking;
+			while ((waking = Scripts(s => !s.awoken)).Count > 0)
+				foreach (MonoBehaviour s in waking)
+					if (Live(s) && !s.awoken) { s.awoken = true; Call(s, "Awake", null); }
+			foreach (MonoBehaviour s in Scripts(s => !s.started && s.enabled))
+				if (Live(s) && !s.started) { s.started = true; Call(s, "Start", null); }
 		}
 
 		static List<MonoBehaviour> Scripts(Func<MonoBehaviour, bool> which)
@@ -121,6 +127,8 @@ namespace UnityEngine
 		{
 			try
 			{
+				// As in the engine, objects made since the last frame have started before they touch.
+				Wake();
 				Touch(a, b, trigger);
 				Touch(b, a, trigger);
 			}
