@@ -35,10 +35,14 @@ public class LevelTests : Scene
 	[Fact]
 	public void RunningStartsOnTheFirstTapAndJumps()
 	{
+		PlayerPrefs.SetString("PJseleccionado", "RecuadroPJ3");
 		Level.Build(Nivel);
 		GameObject ball = Level.Make("Ball");
 		ball.AddComponent<BallRota>();
 		Host.Frame();
+		Assert.True(Active("Personaje/BMO"));
+		Assert.False(Active("Personaje/Finn"));
+		Assert.Equal("BMO", Controlador().NomPJDesdeScripPJs);
 		Rigidbody2D body = Cuerpo2D();
 		Tap();
 		Host.Frame();

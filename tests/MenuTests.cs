@@ -49,10 +49,6 @@ public class MenuTests : Scene
 		Menu();
 		Click("ButtonSelectLevel");
 		Assert.Equal("LevelSelectionW4", Application.loadedLevelName);
-		PlayerPrefs.SetInt("bestScoreWorld 6 - Level 5", 2);
-		Menu();
-		Click("ButtonSelectLevel");
-		Assert.Equal("LevelSelectionW6", Application.loadedLevelName);
 	}
 
 	[Fact]

@@ -133,7 +133,12 @@ namespace UnityEngine
 
 		public T GetComponentInParent<T>() where T : Component { return gameObject.GetComponentInParent<T>(); }
 
-		public void SendMessage(string methodName, object value) { Host.Send(gameObject, methodName, value); }
+		public void SendMessage(string methodName, object value)
+		{
+			// As in the engine, a destroyed object can't be reached any more.
+			if (destroyed) throw new InvalidOperationException("The object of type " + GetType().Name + " has been destroyed but you are still trying to access it.");
+			Host.Send(gameObject, methodName, value);
+		}
 
 		internal Component Copy()
 		{
