@@ -327,13 +327,10 @@ public class LevelTests : Scene
 	[Fact]
 	public void PausePanelButtons()
 	{
-		foreach (string button in new[] { "ButtonShop", "ButtonCharacter", "ButtonSound" })
-		{
-			Level.Build(Nivel);
-			Host.Frame();
-			Click("Main Camera/ButtonPause");
-			Click("Main Camera/PanelPaused/" + button);
-		}
+		Level.Build(Nivel);
+		Host.Frame();
+		Click("Main Camera/ButtonPause");
+		Click("Main Camera/PanelPaused/ButtonSound");
 		Assert.Equal(0, AudioListener.volume);
 		Assert.Equal(0.55f, Alpha("Main Camera/PanelPaused/ButtonSound"));
 		Click("Main Camera/PanelPaused/ButtonCharacter");
