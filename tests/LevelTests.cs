@@ -5,8 +5,6 @@ public class LevelTests : Scene
 {
 	const string Nivel = "World 1 - Level 1";
 
-	static GameObject Cuerpo() { return Level.Cuerpo(); }
-
 	static ControladorPersonaje Controlador() { return GameObject.Find("Personaje").GetComponent<ControladorPersonaje>(); }
 
 	static Rigidbody2D Cuerpo2D() { return GameObject.Find("Personaje").GetComponent<Rigidbody2D>(); }
@@ -55,7 +53,7 @@ public class LevelTests : Scene
 		body.velocity = new Vector2(body.velocity.x, 0);
 		Tap();
 		Assert.Equal(0, body.velocity.y);
-		Host.Collide(Thing("Suelo"), Cuerpo());
+		Host.Collide(Thing("Suelo"), Level.Cuerpo());
 		Tap();
 		Assert.Equal(15, body.velocity.y);
 		body.velocity = new Vector2(body.velocity.x, 0);
@@ -92,9 +90,9 @@ public class LevelTests : Scene
 		Level.Find("Main Camera").AddComponent<SeguirPersonaje>().personaje = GameObject.Find("Personaje").transform;
 		Host.Frame();
 		Tap();
-		Host.Collide(salto, Cuerpo());
+		Host.Collide(salto, Level.Cuerpo());
 		Assert.Equal(23.8f, Cuerpo2D().velocity.y);
-		Host.Collide(propulsora, Cuerpo());
+		Host.Collide(propulsora, Level.Cuerpo());
 		Host.Frame();
 		Assert.Equal(10, Cuerpo2D().velocity.x, 3);
 		Assert.Equal(1, Alpha("Propulsora/Flechas"));
@@ -112,26 +110,26 @@ public class LevelTests : Scene
 		block.AddComponent<Bloque>();
 		GameObject star = Level.Star(1);
 		Host.Frame();
-		Host.Trigger(coin, Cuerpo());
+		Host.Trigger(coin, Level.Cuerpo());
 		Assert.Equal("5", Text("Main Camera/MarcadorPuntuacion"));
 		Assert.Equal("1", Text("Main Camera/MarcadorMonedas"));
 		UsePower("Coinsx2");
-		Host.Trigger(Level.Coin(6), Cuerpo());
+		Host.Trigger(Level.Coin(6), Level.Cuerpo());
 		Assert.Equal("10", Text("Main Camera/MarcadorPuntuacion"));
 		Assert.Equal("3", Text("Main Camera/MarcadorMonedas"));
 
-		Host.Collide(block, Cuerpo());
-		Host.Collide(block, Cuerpo());
+		Host.Collide(block, Level.Cuerpo());
+		Host.Collide(block, Level.Cuerpo());
 		Assert.Equal("11", Text("Main Camera/MarcadorPuntuacion"));
-		Host.Trigger(star, Cuerpo());
+		Host.Trigger(star, Level.Cuerpo());
 		Assert.Equal("112", Text("Main Camera/MarcadorPuntuacion"));
 		Assert.Equal(1, Alpha("Main Camera/StarUI1"));
 		Assert.True(star == null);
 
-		Host.Trigger(GameObject.Find("ActivadorCofre"), Cuerpo());
+		Host.Trigger(GameObject.Find("ActivadorCofre"), Level.Cuerpo());
 		Assert.True(Active("PadreActivadorCofre/Cofre"));
 		Host.Frame();
-		Host.Trigger(Level.Find("PadreActivadorCofre/Cofre"), Cuerpo());
+		Host.Trigger(Level.Find("PadreActivadorCofre/Cofre"), Level.Cuerpo());
 		Assert.Equal("137", Text("Main Camera/MarcadorPuntuacion"));
 		Assert.Equal("13", Text("Main Camera/MarcadorMonedas"));
 		Assert.True(Level.Find("Personaje/AlmacenadorMonedas").GetComponent<Animation>().IsPlaying("CofreAnimMonedas"));
@@ -162,7 +160,7 @@ public class LevelTests : Scene
 		Level.Build(Nivel);
 		GameObject coin = Level.Coin(5);
 		Host.Frame();
-		Host.Trigger(coin, Cuerpo());
+		Host.Trigger(coin, Level.Cuerpo());
 		Assert.Equal("5", Text("Main Camera/MarcadorPuntuacion"));
 		Assert.Equal("0", old.text);
 	}
@@ -177,9 +175,9 @@ public class LevelTests : Scene
 		Level.Star(2);
 		Host.Frame();
 		Tap();
-		Host.Trigger(Level.Coin(3), Cuerpo());
-		Host.Trigger(star, Cuerpo());
-		Host.Collide(trap, Cuerpo());
+		Host.Trigger(Level.Coin(3), Level.Cuerpo());
+		Host.Trigger(star, Level.Cuerpo());
+		Host.Collide(trap, Level.Cuerpo());
 		Assert.True(Level.Find("Personaje/Finn").GetComponent<Animator>().GetBool("HaMuerto"));
 		Assert.Equal(0, Controlador().velocidad);
 		Assert.Equal(0, Controlador().fuerzaSalto);
@@ -210,10 +208,10 @@ public class LevelTests : Scene
 		Host.Frame();
 		Tap();
 		UsePower("Escudo");
-		Host.Collide(trap, Cuerpo());
+		Host.Collide(trap, Level.Cuerpo());
 		Assert.Equal(7, Controlador().velocidad);
 		Assert.Equal("LEVEL CLEARED", Text("Main Camera/LevelCleared/TextoPanel"));
-		Host.Trigger(bottom, Cuerpo());
+		Host.Trigger(bottom, Level.Cuerpo());
 		Assert.Null(GameObject.Find("Personaje"));
 		Assert.Equal("    YOU LOSE", Text("Main Camera/LevelCleared/TextoPanel"));
 	}
@@ -230,9 +228,9 @@ public class LevelTests : Scene
 		GameObject star = Level.Star(2);
 		Host.Frame();
 		Tap();
-		Host.Trigger(Level.Coin(3), Cuerpo());
-		Host.Trigger(star, Cuerpo());
-		Host.Trigger(GameObject.Find("Bandera"), Cuerpo());
+		Host.Trigger(Level.Coin(3), Level.Cuerpo());
+		Host.Trigger(star, Level.Cuerpo());
+		Host.Trigger(GameObject.Find("Bandera"), Level.Cuerpo());
 		Assert.True(GameObject.Find("Bandera").GetComponent<HaGanado>().gana);
 		Assert.Equal(0, Controlador().velocidad);
 		Assert.Equal("Score: 106", Text("Main Camera/LevelCleared/Score"));
@@ -255,9 +253,9 @@ public class LevelTests : Scene
 		PlayerPrefs.SetInt("bestScore" + Nivel, 500);
 		Level.Build(Nivel);
 		Host.Frame();
-		Host.Trigger(Level.Coin(3), Cuerpo());
-		Host.Trigger(GameObject.Find("Bandera"), Cuerpo());
-		Host.Trigger(GameObject.Find("Bandera"), Cuerpo());
+		Host.Trigger(Level.Coin(3), Level.Cuerpo());
+		Host.Trigger(GameObject.Find("Bandera"), Level.Cuerpo());
+		Host.Trigger(GameObject.Find("Bandera"), Level.Cuerpo());
 		Assert.Equal("Best Score: 500", Text("Main Camera/LevelCleared/BestScore"));
 		Assert.Equal(500, PlayerPrefs.GetInt("bestScore" + Nivel));
 		Assert.Equal(1, PlayerPrefs.GetInt("totalCoins"));
@@ -266,7 +264,7 @@ public class LevelTests : Scene
 		Host.Reset();
 		Level.Build(Nivel);
 		Host.Frame();
-		Host.Trigger(GameObject.Find("Bandera"), Cuerpo());
+		Host.Trigger(GameObject.Find("Bandera"), Level.Cuerpo());
 		Assert.Equal(0, PlayerPrefs.GetInt("bestScore" + Nivel));
 		Assert.True(PlayerPrefs.HasKey("bestScore" + Nivel));
 		Assert.False(Active("Main Camera/LevelCleared/ExtrasPanel"));
@@ -279,7 +277,7 @@ public class LevelTests : Scene
 		Host.Frame();
 		Click("Main Camera/LevelCleared/ButtonNextLevel");
 		Assert.Equal("World 1 - Level 5", Application.loadedLevelName);
-		Host.Trigger(GameObject.Find("Bandera"), Cuerpo());
+		Host.Trigger(GameObject.Find("Bandera"), Level.Cuerpo());
 		Click("Main Camera/LevelCleared/ButtonNextLevel");
 		Assert.Equal("World 2 - Level 1", Application.loadedLevelName);
 
@@ -399,7 +397,7 @@ public class LevelTests : Scene
 		UsePower("Iman");
 		Host.Frame();
 		Assert.Equal(8.68f, coin.GetComponent<CircleCollider2D>().radius);
-		Host.Trigger(coin, Cuerpo());
+		Host.Trigger(coin, Level.Cuerpo());
 		Assert.Equal("5", Text("Main Camera/MarcadorPuntuacion"));
 		Host.Run(0.2f);
 		Assert.InRange(coin.transform.position.x, 0.1f, 4.9f);
@@ -428,7 +426,7 @@ public class LevelTests : Scene
 		Assert.False(trap.activeSelf);
 		Assert.Equal("padreTrap", trap.transform.parent.name);
 		Host.Frame();
-		Host.Trigger(coin, Cuerpo());
+		Host.Trigger(coin, Level.Cuerpo());
 		Assert.Equal("5", Text("Main Camera/MarcadorPuntuacion"));
 
 		Power<PowerGreatChange>("GreatChange").activarPowerGreatChange = false;
@@ -446,7 +444,7 @@ public class LevelTests : Scene
 		GameObject card = Thing("Card");
 		card.AddComponent<OnTriggerCard>();
 		Host.Frame();
-		Host.Trigger(card, Cuerpo());
+		Host.Trigger(card, Level.Cuerpo());
 		Assert.Equal(0, Time.timeScale);
 		Assert.True(Active("Main Camera/CardOfPower"));
 		Assert.False(Active("Main Camera/ButtonPause"));
@@ -489,13 +487,13 @@ public class LevelTests : Scene
 	public void SavePointsSaveAndRestore()
 	{
 		SavePointLevel(false);
-		Host.Trigger(Level.Coin(3), Cuerpo());
-		Host.Trigger(Level.Find("SavedPoint/Trigger"), Cuerpo());
+		Host.Trigger(Level.Coin(3), Level.Cuerpo());
+		Host.Trigger(Level.Find("SavedPoint/Trigger"), Level.Cuerpo());
 		Assert.Equal(1, PlayerPrefs.GetInt(Nivel + "SavePoint"));
 		Assert.Equal(1, PlayerPrefs.GetInt(Nivel + "SaveUltimasMonedas"));
 		Assert.Equal(5, PlayerPrefs.GetInt(Nivel + "SaveUltimoPunaje"));
-		Host.Trigger(Level.Coin(3), Cuerpo());
-		Host.Trigger(Level.Find("SavedPoint/Trigger"), Cuerpo());
+		Host.Trigger(Level.Coin(3), Level.Cuerpo());
+		Host.Trigger(Level.Find("SavedPoint/Trigger"), Level.Cuerpo());
 		Assert.Equal(5, PlayerPrefs.GetInt(Nivel + "SaveUltimoPunaje"));
 
 		SavePointLevel(true);
