@@ -8,6 +8,8 @@ public class CharacterSelection : MonoBehaviour {
     /// </summary>
     public void OnClicDown() 
     {
+        Time.timeScale = 1;
+        AudioListener.pause = false;
         Application.LoadLevel(LevelToLoad);
     }
 

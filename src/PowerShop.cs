@@ -8,6 +8,8 @@ public class PowerShop : MonoBehaviour {
      /// </summary>
      public void OnClicDown() 
     {
+        Time.timeScale = 1;
+        AudioListener.pause = false;
         Application.LoadLevel(LevelToLoad);
     }
 

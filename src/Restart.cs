@@ -4,9 +4,10 @@ public class Restart : MonoBehaviour {
 
     public void OnClicDown()
     {
-        // Resets timeScale first, because the bonus card sets it to 0 and the value persists
-        // across scene loads.
+        // Resets timeScale and the sound pause first, because pausing (or the bonus card) sets them
+        // and the values persist across scene loads.
         Time.timeScale = 1;
+        AudioListener.pause = false;
         Application.LoadLevel(GameObject.Find("LevelName").GetComponent<TextMesh>().text);
     }
 

@@ -318,6 +318,7 @@ public class LevelTests : Scene
 		Click("Main Camera/ButtonPause");
 		Click("Main Camera/PanelPaused/Replay");
 		Assert.Equal(1, Time.timeScale);
+		Assert.False(AudioListener.pause);
 		Assert.Equal(Nivel, Application.loadedLevelName);
 		Assert.Null(GameObject.Find("Main Camera"));
 	}
@@ -333,11 +334,15 @@ public class LevelTests : Scene
 		Assert.Equal(0.55f, Alpha("Main Camera/PanelPaused/ButtonSound"));
 		Click("Main Camera/PanelPaused/ButtonCharacter");
 		Assert.Equal("SelectPJ", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
+		Assert.False(AudioListener.pause);
 		Level.Build(Nivel);
 		Host.Frame();
 		Click("Main Camera/ButtonPause");
 		Click("Main Camera/PanelPaused/ButtonShop");
 		Assert.Equal("PowerShop", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
+		Assert.False(AudioListener.pause);
 	}
 
 	[Fact]
