@@ -175,7 +175,7 @@ public class ButtonsLevelCleared : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("bestScoreWorld 6 - Level 5") > 1)
             {
-                levelToLoad = "LevelSelectionW6";
+                levelToLoad = "LevelSelectionW7";
             }
         }
     }

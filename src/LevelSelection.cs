@@ -37,7 +37,7 @@ public class LevelSelection : MonoBehaviour {
             }
             if (PlayerPrefs.GetInt("bestScoreWorld 6 - Level 5") > 1)
             {
-                levelToLoad = "LevelSelectionW6";
+                levelToLoad = "LevelSelectionW7";
             }
         }
     }

@@ -14,7 +14,6 @@ public class PauseButtons : MonoBehaviour {
 		if(name=="ButtonPause"){
 			
 			GameObject.Find("Main Camera").transform.FindChild("ButtonActivarPoder").gameObject.SetActive(false);
-			GameObject.Find("Main Camera").audio.PlayOneShot(buttonAudio);
 			Time.timeScale= 0 ;
 			AudioListener.pause=true;
 			GameObject.Find("Main Camera").transform.FindChild("PanelPaused").gameObject.SetActive(true);
