@@ -63,14 +63,21 @@ public static class Level
 		return timer;
 	}
 
+	/// <summary>The Main Camera, with its sound; each screen has one.</summary>
+	public static GameObject Camera()
+	{
+		GameObject camera = Make("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<UnityEngine.Camera>();
+		camera.AddComponent<AudioSource>();
+		return camera;
+	}
+
 	public static void Build(string levelName)
 	{
 		Application.LoadLevel(levelName);
 
-		GameObject camera = Make("Main Camera");
-		camera.tag = "MainCamera";
-		camera.AddComponent<Camera>();
-		camera.AddComponent<AudioSource>();
+		GameObject camera = Camera();
 		camera.AddComponent<BtnsWorld>();
 		TextMesh puntos = Text("MarcadorPuntuacion", camera);
 		puntos.gameObject.AddComponent<Puntuacion>().marcador = puntos;

@@ -6,7 +6,7 @@ public class MenuTests : Scene
 	static void Menu()
 	{
 		Application.LoadLevel("MenuStart");
-		Camera();
+		Level.Camera();
 		Level.Make("Botones").AddComponent<BtnsMenu>();
 		Level.Button("ButtonSelectLevel").AddComponent<LevelSelection>();
 		Level.Button("ButtonCharacterSelection").AddComponent<CharacterSelection>();
@@ -91,7 +91,7 @@ public class MenuTests : Scene
 	public void CreditsCloseAndSound()
 	{
 		Application.LoadLevel("Creditos");
-		Camera();
+		Level.Camera();
 		Level.Make("Botones").AddComponent<BtnsCreditos>();
 		Level.Button("CloseIcon").AddComponent<PowerShop>().LevelToLoad = "MenuStart";
 		Level.Button("ButtonSound").AddComponent<QuitSound>();
@@ -105,7 +105,7 @@ public class MenuTests : Scene
 	static void LevelSelection(string world)
 	{
 		Application.LoadLevel("LevelSelection");
-		Camera();
+		Level.Camera();
 		Level.Text("NumberWorld", null, world);
 		for (int n = 1; n <= 5; n++)
 		{
@@ -182,7 +182,7 @@ public class MenuTests : Scene
 	static void SelectPJ()
 	{
 		Application.LoadLevel("SelectPJ");
-		Camera();
+		Level.Camera();
 		TextMesh total = Level.Text("MarcadorMonedas");
 		total.gameObject.AddComponent<TotalMonedas>();
 		GameObject personaje = Level.Make("Personaje");

@@ -19,13 +19,4 @@ public abstract class Scene
 	protected static void Tap() { Host.Click(-50, -50); }
 
 	protected static void Click(string path) { Host.Click(Level.Find(path)); }
-
-	protected static GameObject Camera()
-	{
-		GameObject camera = Level.Make("Main Camera");
-		camera.tag = "MainCamera";
-		camera.AddComponent<UnityEngine.Camera>();
-		camera.AddComponent<AudioSource>();
-		return camera;
-	}
 }

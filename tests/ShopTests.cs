@@ -30,7 +30,7 @@ public class ShopTests : Scene
 	{
 		Application.LoadLevel("PowerShop");
 		Level.Make("PrimeraVez").AddComponent<UnPoderPrimeraVez>();
-		Level.Text("MarcadorMonedas", Camera()).gameObject.AddComponent<TotalMonedas>();
+		Level.Text("MarcadorMonedas", Level.Camera()).gameObject.AddComponent<TotalMonedas>();
 		Power<ImanShop, ImanAorC, ImanUp, ImanAorCUP>("Iman");
 		Power<EscudoShop, EscudoAorC, EscudoUp, EscudoAorCUP>("Escudo");
 		Power<Coinsx2Shop, Coinsx2AorC, Coinsx2Up, Coinsx2AorCUP>("Coinsx2");
